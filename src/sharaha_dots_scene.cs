@@ -17,7 +17,7 @@ public class sharaha_dots_scene : MonoBehaviour {
 	/// with 0.1 s to spare.
 	/// </summary>
 	IEnumerator  Start (){
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.Bottom);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
 		GameObject.Find("3").GetComponent<SpriteRenderer>().color = GameManager.Instance.kapra_color;
 		iTween.MoveTo(GameObject.Find("chalk_obj"),iTween.Hash("x",0f,"y",0f,"islocal",true,"time",2f,"easeType",iTween.EaseType.linear));
 		yield return new WaitForSeconds(2.1f);

@@ -8,7 +8,7 @@ public class short_shirt_cutting_scene : MonoBehaviour {
 
 	// Use this for initialization
 	void  Start (){
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.Bottom);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
 		
 		// The body and all four cut pieces take the same cloth colour so the cut parts match the
 		// shirt.

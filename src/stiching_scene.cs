@@ -12,7 +12,7 @@ public class stiching_scene : MonoBehaviour {
 
 	// Use this for initialization
 	IEnumerator  Start (){
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.Bottom);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.Bottom);
 		// Reset to 0 so a later scene gets a valid index even if no thread is picked.
 		GameManager.Instance.nalki_selection=0;
 		if(GameManager.Instance.shirt==1){

@@ -12,7 +12,7 @@ public class stiching_scene2 : MonoBehaviour {
 	Color32[] dhaga_color;
 	// Use this for initialization
 	IEnumerator Start () {
-		TeldetixAli.ShowAddBanner (TeldetixAli.TeldetixAdPostion.MiddleCenter);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.MiddleCenter);
 		GameManager.Instance.nalki_selection = 0;
 		// The pent value picks which garment is shown and tinted; the other one is hidden, so only
 		// values 1 and 2 change the scene.
