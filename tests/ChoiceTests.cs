@@ -16,9 +16,6 @@ public class ChoiceTests
 	{
 		T scene = Open<T> (s => {
 			Set (s, "selection", Enumerable.Range (0, panels).Select (i => Make ("panel" + i)).ToArray ());
-			if (panels == 6) {
-				Set (s, "cloth_color", cloths);
-			}
 			Get<tk2dButton> ("back_btn").enabled = false;
 		}, "next_btn", "back_btn", "hit_1");
 		Host.Frame ();
@@ -39,6 +36,7 @@ public class ChoiceTests
 		selection_scene scene = Carousel<selection_scene> (6);
 		Button ("next_btn", scene, "next_thread");
 		Button ("back_btn", scene, "previous_thread");
+		Set (scene, "cloth_color", cloths);
 
 		Tap ("next_btn", 6);
 		Assert.Equal (0, GameObject.Find ("panel5").transform.localPosition.x, 3);
@@ -64,7 +62,9 @@ public class ChoiceTests
 	[Fact]
 	public void TrouserClothColourGoesToKapraColour ()
 	{
-		Carousel<selection_scene2> (6).gameObject.SendMessage ("btn_fun", 6);
+		selection_scene2 scene = Carousel<selection_scene2> (6);
+		Set (scene, "cloth_color", cloths);
+		scene.gameObject.SendMessage ("btn_fun", 6);
 		Host.Run (0.1f);
 
 		Assert.Equal (6, GameManager.Instance.count);
@@ -90,28 +90,19 @@ public class ChoiceTests
 	}
 
 	[Theory]
-	[InlineData ("short_shirt_select", 1, 4)]
-	[InlineData ("long_shirt_select", 2, 8)]
-	[InlineData ("garaha_select", 3, 14)]
-	[InlineData ("sharaha_select", 4, 17)]
-	public void GarmentChoiceSetsShirtAndLoadsItsChalkScene (string choice, int shirt, int level)
+	[InlineData (false, "short_shirt_select", 1, 4)]
+	[InlineData (false, "long_shirt_select", 2, 8)]
+	[InlineData (false, "garaha_select", 3, 14)]
+	[InlineData (false, "sharaha_select", 4, 17)]
+	[InlineData (true, "garaha_select", 1, 14)]
+	[InlineData (true, "sharaha_select", 2, 17)]
+	public void GarmentAndTrouserChoicesStoreTheChoiceAndLoadItsChalkScene (bool trousers, string choice, int chosen, int level)
 	{
-		Carousel<selection_shirt> (2).gameObject.SendMessage (choice);
+		MonoBehaviour scene = trousers ? Carousel<selection_pent> (2) : Carousel<selection_shirt> (2);
+		scene.gameObject.SendMessage (choice);
 		Host.Run (0.6f);
 
-		Assert.Equal (shirt, GameManager.Instance.shirt);
-		Assert.Equal (level, Application.loadedLevel);
-	}
-
-	[Theory]
-	[InlineData ("garaha_select", 1, 14)]
-	[InlineData ("sharaha_select", 2, 17)]
-	public void TrouserChoiceSetsPentAndLoadsItsChalkScene (string choice, int pent, int level)
-	{
-		Carousel<selection_pent> (2).gameObject.SendMessage (choice);
-		Host.Run (0.6f);
-
-		Assert.Equal (pent, GameManager.Instance.pent);
+		Assert.Equal (chosen, trousers ? GameManager.Instance.pent : GameManager.Instance.shirt);
 		Assert.Equal (level, Application.loadedLevel);
 	}
 

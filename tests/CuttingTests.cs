@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Layout;
@@ -20,9 +21,8 @@ public class CuttingTests
 	{
 		GameManager.Instance.tool = tool;
 		string[] pieces = { "cut-pieces_02", "cut-pieces_03", "cut-pieces_04", "cut-pieces_05" };
-		TScene scene = Open<TScene> (null, body, "machine", "laser_btn", "sessior", "sessior_btn", "cutting_tool", "green_light", spark,
-			"laser_s", "laser_part", "sessior_s", "sessior_part", "click_s", "spiral_part");
-		Make (pieces);
+		TScene scene = Open<TScene> (null, pieces.Concat (new[] { body, "machine", "laser_btn", "sessior", "sessior_btn", "cutting_tool",
+			"green_light", spark, "laser_s", "laser_part", "sessior_s", "sessior_part", "click_s", "spiral_part" }).ToArray ());
 		GameObject cutter = GameObject.Find ("cutting_tool");
 		cutter.AddComponent<TCollider> ();
 		foreach (string name in new[] { "machine", "laser_btn", "sessior", "sessior_btn" }) {

@@ -20,10 +20,8 @@ public class DecorTests
 	static T Decorate<T> (string shirt, params string[] more) where T : MonoBehaviour, new()
 	{
 		T scene = Open<T> (s => {
-			foreach (string field in new[] { "neck", "fril", "texture", "arm_lence" }) {
-				if (s.GetType ().GetField (field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) != null) {
-					Set (s, field, sprites);
-				}
+			foreach (string field in new[] { "neck", "fril", "texture" }) {
+				Set (s, field, sprites);
 			}
 			GameObject[] dots = Enumerable.Range (0, 3).Select (i => Make ("colour" + i)).ToArray ();
 			Set (s, "color_dots", dots);
@@ -69,6 +67,7 @@ public class DecorTests
 	public void LongShirtSleevesFollowTheFrill ()
 	{
 		long_Shirt_texture scene = Decorate<long_Shirt_texture> ("shirt-1", "left_arm_lence", "right_arm_lence");
+		Set (scene, "arm_lence", sprites);
 		Get<SpriteRenderer> ("left_arm_lence").enabled = false;
 		scene.fril_change (2);
 		scene.neck_lence_change (0);

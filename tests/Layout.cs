@@ -32,7 +32,9 @@ static class Layout
 	{
 		T script = null;
 		Host.Register ("test", () => {
-			Make (names);
+			foreach (string name in names) {
+				Make (name);
+			}
 			script = new GameObject ("scene").AddComponent<T> ();
 			setup?.Invoke (script);
 		});
@@ -53,13 +55,6 @@ static class Layout
 		o.AddComponent<AudioSource> ();
 		o.AddComponent<tk2dButton> ();
 		return o;
-	}
-
-	public static void Make (params string[] names)
-	{
-		foreach (string name in names) {
-			Make (name);
-		}
 	}
 
 	public static T Get<T> (string name) where T : Component

@@ -17,11 +17,6 @@ namespace UnityEngine
 		}
 
 		public static Color white { get { return new Color (1, 1, 1, 1); } }
-
-		public override string ToString ()
-		{
-			return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")";
-		}
 	}
 
 	public struct Color32
