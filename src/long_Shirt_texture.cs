@@ -104,6 +104,7 @@ public class long_Shirt_texture : MonoBehaviour
 
 	void next_load ()
 	{
+		DontDestroyOnLoad (GameObject.Find ("final_dress"));
 		// A time of 0 moves final_dress at once, but the scene loads straight after, so the move
 		// is not seen.
 		iTween.MoveTo (GameObject.Find ("final_dress"), iTween.Hash ("x", 8.39f, "islocal", true, 

@@ -73,6 +73,7 @@ public class short_Shirt_texture : MonoBehaviour {
 	}
 	void  next_scene (){
 		
+		DontDestroyOnLoad(GameObject.Find("final_dress"));
 		// A zero-time tween moves the dress off to x 8.39 before the loading scene starts.
 		iTween.MoveTo(GameObject.Find("final_dress"),iTween.Hash("x",8.39f,"islocal",true,"time",0f,"easeType",iTween.EaseType.spring));
 		

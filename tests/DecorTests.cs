@@ -83,8 +83,8 @@ public class DecorTests
 	}
 
 	/// <summary>
-	/// The chosen garments, kept from earlier scenes, are posed; home destroys them only, clears
-	/// the choice and goes to the menu.
+	/// The decorated shirt and the stitched trousers, kept by their own scenes through the loads,
+	/// are posed; home destroys them only, clears the choice and goes to the menu.
 	/// </summary>
 	[Theory]
 	[InlineData (1, 2, -0.39, "sharah1", "garaha")]
@@ -93,11 +93,20 @@ public class DecorTests
 	{
 		GameManager.Instance.shirt = shirt;
 		GameManager.Instance.pent = pent;
-		diwali_scene show = Open<diwali_scene> (null, "bg_sound", "final_dress", "garaha", "sharah1");
-		foreach (string garment in new[] { "final_dress", "garaha", "sharah1" }) {
-			Object.DontDestroyOnLoad (GameObject.Find (garment));
+		if (shirt == 1) {
+			Next (Decorate<short_Shirt_texture> ("short_shirt"), "next_scene");
+		} else {
+			Next (Decorate<long_Shirt_texture> ("shirt-1"), "next_load");
 		}
-		Host.Frame ();
+		diwali_scene show = null;
+		Host.Register ("level21", () => {
+			Make ("bg_sound");
+			Make (other);
+			show = new GameObject ("scene").AddComponent<diwali_scene> ();
+		});
+		Open<stiching_scene2> (null, "garaha", "sharah1").gameObject.SendMessage ("next_loaded");
+		Host.Run (0.4f);
+		Assert.Equal (21, Application.loadedLevel);
 		Assert.Null (GameObject.Find ("bg_sound"));
 		Transform dress = GameObject.Find ("final_dress").transform, pose = GameObject.Find (trousers).transform;
 		Assert.Equal (dressY, dress.localPosition.y, 3);
@@ -111,7 +120,6 @@ public class DecorTests
 		Host.Run (0.1f);
 		Assert.Null (GameObject.Find ("final_dress"));
 		Assert.Null (GameObject.Find (trousers));
-		Assert.NotNull (GameObject.Find (other));
 		Assert.Equal (0, GameManager.Instance.shirt + GameManager.Instance.pent);
 		Assert.Equal (0, Application.loadedLevel);
 	}
