@@ -109,6 +109,7 @@ public class DecorTests
 		Assert.Equal (21, Application.loadedLevel);
 		Assert.Null (GameObject.Find ("bg_sound"));
 		Transform dress = GameObject.Find ("final_dress").transform, pose = GameObject.Find (trousers).transform;
+		Assert.Equal (1.3, dress.localPosition.x, 1);
 		Assert.Equal (dressY, dress.localPosition.y, 3);
 		Assert.Equal (-87.9, dress.localEulerAngles.z, 3);
 		Assert.Equal (-1.43, pose.localPosition.y, 3);
