@@ -15,7 +15,7 @@ public class BackButton : MonoBehaviour
 	
 	void Update () 
 	{
-	    if (Input.GetKey(KeyCode.Escape))
+	    if (Input.GetKeyDown(KeyCode.Escape))
         {
             Destroy(GameObject.Find("bg_sound"));
             SceneManager.LoadSceneAsync(goToScene, LoadSceneMode.Single);

@@ -12,8 +12,8 @@ public class chalk_collider : MonoBehaviour
 	void Update ()
 	{
 		// The stop flag keeps this block to one run, so the tween and the scene load are not
-		// started every frame while count stays at 104.
-		if (count == 104 && !stop) {
+		// started every frame while count stays at 104 or more.
+		if (count >= 104 && !stop) {
 
 			torvatro.Config.play_sound ("click_s", 1);
 			torvatro.Config.action_particle ("spiral_part", 1);
@@ -40,7 +40,7 @@ public class chalk_collider : MonoBehaviour
 			if(col.gameObject.transform.tag =="dotss")
 			{
 				// A dot hit again counts again, so 104 is a number of touches, not of distinct
-				// dots; above 104 the scene never ends.
+				// dots.
 				count++;
 				Debug.Log("count"+count);
 

@@ -61,13 +61,13 @@ public class cutting_tool_selection : MonoBehaviour
 			Application.LoadLevel ("LoadingScene");
 		}
 		
-		else if (GameManager.Instance.shirt == 3) {
+		else if (GameManager.Instance.pent == 1) {
 			GameManager.Instance.tool=2;
 			LoadingScene.SceneNumber = 15;
 			Application.LoadLevel ("LoadingScene");
 		}
 		
-		else if (GameManager.Instance.shirt == 4) {
+		else if (GameManager.Instance.pent == 2) {
 			GameManager.Instance.tool=2;
 			LoadingScene.SceneNumber = 18;
 			Application.LoadLevel ("LoadingScene");

@@ -30,9 +30,9 @@ public class garaha_collider : MonoBehaviour
 				
 				col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
 			}
-			// Checked only on touch and only for equality, so the count has to land exactly on
-			// 150.
-			if(count==150){
+			// Checked only on a dot's touch and only for equality, so the count has to land
+			// exactly on 150.
+			if(count==150 && col.gameObject.transform.tag =="dotss"){
 				torvatro.Config.play_sound("click_s" , 1);
 				
 				GameObject.Find ("chalk_btn").GetComponent<Animator> ().enabled = false;

@@ -39,11 +39,12 @@ public class garaha_cutting_collider : MonoBehaviour
 							GameObject.Find("sessior_btn").GetComponent<SpriteRenderer>().enabled=false;
 							GameObject.Find("green_light").GetComponent<SpriteRenderer>().enabled=false;
 							GameObject.Find("spark").GetComponent<SpriteRenderer>().enabled=false;
-							// Both tools' sound and laser particles are stopped because either
+							// Both tools' sounds and particles are stopped because either
 							// tool may be the active one.
 							torvatro.Config.play_sound ("sessior_s", 0); //sessior sound deactive
 							torvatro.Config.play_sound ("laser_s", 0);//laser sound deactive
 							torvatro.Config.action_particle ("laser_part", 0); //laser partical deactive << param 1 >> paticle object << param 2 >> bool
+							torvatro.Config.action_particle ("sessior_part", 0);
 							
 							torvatro.Config.play_sound ("click_s" , 1);
 							

@@ -34,9 +34,9 @@ public class long_shirt_collider : MonoBehaviour {
 				}
 				
 					
-				// Equality, not >=, so the finish runs only on the entry that makes the count 373;
-				// later entries pass it.
-				if(count == 373)
+				// Equality, not >=, and a dot entry, so the finish runs only on the entry that makes
+				// the count 373; later entries pass it.
+				if(count == 373 && col.gameObject.transform.tag=="dotss")
 				{ 
                             
 							Config.play_sound("click_s",1); 

@@ -48,11 +48,12 @@ public class long_shirt_cutting_collider : MonoBehaviour {
 					    
 					     GameObject.Find("green_light").GetComponent<SpriteRenderer>().enabled=false;
 					     GameObject.Find("spark").GetComponent<SpriteRenderer>().enabled=false;
-						// Both tools' sounds and the laser particles are stopped with mode 0,
+						// Both tools' sounds and particles are stopped with mode 0,
 						// whichever tool was chosen.
 						Config.play_sound("sessior_s",0); 
 						Config.play_sound("laser_s",0);
 						Config.action_particle("laser_part",0);
+						Config.action_particle("sessior_part",0);
 						Config.play_sound("click_s",1); 
 							Config.action_particle("spiral_part",1);
 							

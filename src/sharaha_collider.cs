@@ -28,8 +28,8 @@ public class sharaha_collider : MonoBehaviour {
 				col.gameObject.GetComponent<SpriteRenderer>().color=new Color(1,1,1,1);
 				
 			}
-			// Exact match: if count steps past 210 this block never runs.
-			if(count == 210)
+			// Exact match on a dot's touch: if count steps past 210 this block never runs.
+			if(count == 210 && col.gameObject.transform.tag == "dotss")
 			{
 				Config.play_sound("click_s",1);
 				Config.action_particle("spiral_part",1);

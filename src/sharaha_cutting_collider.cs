@@ -28,7 +28,7 @@ public class sharaha_cutting_collider : MonoBehaviour {
 				GameObject.Find("cut-pieces_02").GetComponent<BoxCollider>().enabled = true;
 			}
 
-			// Final piece: hides both tools, stops both tool sounds and laser particles whichever
+			// Final piece: hides both tools, stops both tools' sounds and particles whichever
 			// was in use, then after 2 s loads scene 16.
 			if(col.gameObject.transform.name == "cut-pieces_02")
 			{
@@ -43,6 +43,7 @@ public class sharaha_cutting_collider : MonoBehaviour {
 				Config.play_sound("sessior_s",0);
 				Config.play_sound("laser_s",0);
 				Config.action_particle("laser_part",0);
+				Config.action_particle("sessior_part",0);
 				Config.play_sound("click_s",1);
 				Config.action_particle("spiral_part",1);
 				yield return new WaitForSeconds(2f);

@@ -50,11 +50,12 @@ public class short_shirt_cutting_collider : MonoBehaviour {
 				GameObject.Find("machine").GetComponent<SpriteRenderer>().enabled=false;
 				GameObject.Find("green_light").GetComponent<SpriteRenderer>().enabled=false;
 				GameObject.Find("spark_").GetComponent<SpriteRenderer>().enabled=false;
-				// Stops both tool sounds and the laser particles, since either tool may have been
+				// Stops both tools' sounds and particles, since either tool may have been
 				// in use.
 				torvatro.Config.play_sound("sessior_s",0);
 				torvatro.Config.play_sound("laser_s",0);
 				torvatro.Config.action_particle("laser_part",0);
+				torvatro.Config.action_particle("sessior_part",0);
 				torvatro.Config.play_sound("click_s",1);
 				torvatro.Config.action_particle("spiral_part",1);
 				

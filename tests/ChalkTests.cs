@@ -88,18 +88,17 @@ public class ChalkTests
 	}
 
 	/// <summary>
-	/// chalk_collider looks for exactly 104 once a frame, so touches that pass it within one frame
-	/// never finish.
+	/// chalk_collider looks at the count once a frame, so touches that pass 104 within one frame
+	/// still finish.
 	/// </summary>
 	[Fact]
-	public void ShortShirtChalkPassingItsTotalWithinAFrameNeverFinishes ()
+	public void ShortShirtChalkPassingItsTotalWithinAFrameStillFinishes ()
 	{
 		GameObject dot = Lay<shape_making_through_chalk, chalk_collider> ("cloth_");
 		Host.Run (2.2f);
 		Touch (dot, 105);
 		Host.Run (3);
 
-		Assert.True (Get<tk2dButton> ("chalk_btn").enabled);
-		Assert.Equal (-1, Application.loadedLevel);
+		Assert.Equal (20, Application.loadedLevel);
 	}
 }

@@ -107,14 +107,14 @@ public class ChoiceTests
 	}
 
 	/// <summary>
-	/// cutting_tool_selection checks shirt before pent, and its branches differ per tool.
+	/// cutting_tool_selection checks shirt before pent, the same way for either tool.
 	/// </summary>
 	[Theory]
 	[InlineData (false, "laser_machine", 1, 2, 1, 5)]
 	[InlineData (false, "laser_machine", 2, 0, 1, 9)]
 	[InlineData (false, "laser_machine", 0, 1, 1, 15)]
-	[InlineData (false, "sessior", 4, 1, 2, 18)]
-	[InlineData (false, "sessior", 0, 1, 0, -1)]
+	[InlineData (false, "sessior", 2, 1, 2, 9)]
+	[InlineData (false, "sessior", 0, 2, 2, 18)]
 	[InlineData (true, "sessior", 1, 1, 2, 15)]
 	[InlineData (true, "laser_machine", 0, 2, 1, 18)]
 	public void CuttingToolChoiceSetsToolAndLoadsTheGarmentsCuttingScene (bool trousers, string tool, int shirt, int pent, int chosen, int level)

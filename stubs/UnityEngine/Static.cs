@@ -50,6 +50,14 @@ namespace UnityEngine
 		{
 			return Host.keys.Contains (key);
 		}
+
+		/// <summary>
+		/// True only in the frame the key went down.
+		/// </summary>
+		public static bool GetKeyDown (KeyCode key)
+		{
+			return Host.keysDown.Contains (key);
+		}
 	}
 
 	public static class Random
