@@ -92,11 +92,19 @@ public class ExitPopUp : MonoBehaviour
     public void rateButton()
     {
         buttonAudioSource.PlayOneShot(buttonClickSound);
+#if UNITY_IOS
+        Application.OpenURL(RateUs_iOS);
+#else
         Application.OpenURL(RateUs_Android);
+#endif
     }
     public void moreFunButton()
     {
         buttonAudioSource.PlayOneShot(buttonClickSound);
+#if UNITY_IOS
+        Application.OpenURL(MoreFun_iOS);
+#else
         Application.OpenURL(MoreFun_Android);
+#endif
     }
 }
